@@ -22,11 +22,11 @@ namespace CamScan_Language
         {
             try
             {
-                XmlDocument xmlDoc = new System.Xml.XmlDocument();
+                XmlDocument xmlDoc = new XmlDocument();
                 // Without a resolver, external entities and DTDs named in the settings file are
                 // not fetched.
                 xmlDoc.XmlResolver = null;
-                string filePath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\Cam\\cfg\\CamScan_cfg\\LanguageConfig.xml";
+                string filePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Cam\\cfg\\CamScan_cfg\\LanguageConfig.xml";
                 xmlDoc.Load(filePath);
                 // Any failure, including a missing file or no language element (xn is null), makes
                 // Load return false and keeps the previous value.
@@ -43,20 +43,19 @@ namespace CamScan_Language
 
         public static Boolean Save()
         {
-            string filePath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\Cam\\cfg\\CamScan_cfg\\LanguageConfig.xml";
+            string filePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Cam\\cfg\\CamScan_cfg\\LanguageConfig.xml";
             // Save only overwrites an existing file; when the file is absent it returns false and
             // never creates it.
-            if (!System.IO.File.Exists(filePath))
+            if (!File.Exists(filePath))
             {
                 return false;
             }
             try
             {
-                XmlDocument xmlDoc = new System.Xml.XmlDocument();
-                XmlDeclaration xmldecl;
+                XmlDocument xmlDoc = new XmlDocument();
                 // The declaration names GB2312, which becomes the encoding used when the document
                 // is written to disk.
-                xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "GB2312", null);
+                XmlDeclaration xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "GB2312", null);
                 xmlDoc.AppendChild(xmldecl);
 
                 XmlElement root = xmlDoc.CreateElement("root");
